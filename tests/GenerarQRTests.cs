@@ -20,9 +20,9 @@ public class GenerarQRTests
         return new Bitmap(new MemoryStream(data));
     }
 
-    // Decodes the symbol, then walks the middle row of the top-left finder pattern, from the left, from the right
-    // and down its column: margin px of light, then modules of size px (dark ring, light, dark centre, light, dark
-    // ring, light separator).
+    // Decodes the symbol, then walks the middle of the finder patterns: the top-left one from the left and down, the
+    // top-right one from the right: margin px of light, then modules of size px (dark ring, light, dark centre, light,
+    // dark ring, light separator).
     static void AssertSymbol(Bitmap image, string text, string level, int size, int margin)
     {
         Result result = new BarcodeReader { Options = { PureBarcode = true } }.Decode(image);
