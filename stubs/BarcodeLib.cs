@@ -15,14 +15,14 @@ namespace BarcodeLib.Barcode
         public string Data;
         public float ModuleSize, LeftMargin, RightMargin, TopMargin, BottomMargin; // pixels
         public QRCodeEncoding Encoding;
-        public QRCodeVersion Version; // the smallest symbol; a larger one is taken when Data does not fit it
+        public QRCodeVersion Version; // the smallest symbol: V1, the encoder's own start, growing when Data does not fit it
         public QRCodeErrorCorrectionLevel ECL;
         public ImageFormat ImageFormat;
 
         public void drawBarcode(string path)
         {
             using (var stream = new FileStream(path, FileMode.Create))
-                Stubs.Qr.Draw(Stubs.Qr.Encode(Data, ECL, (int)Version), ModuleSize, LeftMargin, TopMargin, RightMargin, BottomMargin, Brushes.Black, Brushes.White, ImageFormat, stream);
+                Stubs.Qr.Draw(Stubs.Qr.Encode(Data, ECL), ModuleSize, LeftMargin, TopMargin, RightMargin, BottomMargin, Brushes.Black, Brushes.White, ImageFormat, stream);
         }
     }
 }

@@ -20,7 +20,7 @@ namespace Gma.QrCodeNet.Encoding
 
         public QrEncoder(ErrorCorrectionLevel level) { this.level = level; }
 
-        public QrCode Encode(string content) => new QrCode { Matrix = Stubs.Qr.Encode(content, level, 1) };
+        public QrCode Encode(string content) => new QrCode { Matrix = Stubs.Qr.Encode(content, level) };
     }
 }
 
