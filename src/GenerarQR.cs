@@ -20,8 +20,8 @@ namespace QRFoxPro
 
             try {
 
-                Dictionary<EncodeHintType, object> dic1 = new Dictionary<EncodeHintType, object>();
-                dic1.Add(EncodeHintType.ERROR_CORRECTION, iTextSharp.text.pdf.qrcode.ErrorCorrectionLevel.Q); // L (Low) = ~7%, M (Medium) = ~15%, Q (Quart) = ~25% and H (High) =
+                Dictionary<EncodeHintType, object> EncoderHints = new Dictionary<EncodeHintType, object>();
+                EncoderHints.Add(EncodeHintType.ERROR_CORRECTION, iTextSharp.text.pdf.qrcode.ErrorCorrectionLevel.Q); // L (Low) = ~7%, M (Medium) = ~15%, Q (Quart) = ~25% and H (High) =
                 // Data para QR
                 
                 string     QR_Text = ASPCustomerAssignedAccountID +" | "
@@ -56,7 +56,7 @@ namespace QRFoxPro
                 // capacity, so whether it grows or fails depends on BarcodeLib's handling of this
                 // setting.
                 objQR.Version = BarcodeLib.Barcode.QRCodeVersion.V1;
-                // This error correction level L overrides the Q hint in dic1, which is never
+                // This error correction level L overrides the Q hint in EncoderHints, which is never
                 // passed to the encoder.
                 objQR.ECL = BarcodeLib.Barcode.QRCodeErrorCorrectionLevel.L;
                 objQR.ImageFormat = System.Drawing.Imaging.ImageFormat.Png;
