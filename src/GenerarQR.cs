@@ -61,12 +61,12 @@ namespace QRFoxPro
                 objQR.ECL = BarcodeLib.Barcode.QRCodeErrorCorrectionLevel.L;
                 objQR.ImageFormat = System.Drawing.Imaging.ImageFormat.Png;
 
-                string currenpath = Directory.GetCurrentDirectory();
+                string currentPath = Directory.GetCurrentDirectory();
                         string fullpath = string.Empty;
                         // The path depends on the process working directory, not the executable
                         // location; the App_FOX_QR\FoxQR folder must already exist there or the
                         // write throws.
-                        fullpath = currenpath + "\\App_FOX_QR\\FoxQR\\" + cgTmpImgName + ".jpeg";
+                        fullpath = currentPath + "\\App_FOX_QR\\FoxQR\\" + cgTmpImgName + ".jpeg";
                 objQR.drawBarcode(fullpath);
                         
              
@@ -111,9 +111,9 @@ namespace QRFoxPro
                 // is (modules + 4) * 5 pixels wide.
                 GraphicsRenderer renderer = new GraphicsRenderer(new FixedModuleSize(blockSize, QuietZoneModules.Two), Brushes.Black, Brushes.White);
 
-                string currenpath = Directory.GetCurrentDirectory();
+                string currentPath = Directory.GetCurrentDirectory();
                 string fullpath = string.Empty;
-                fullpath = currenpath + "\\App_FOX_QR\\FoxQR\\" + cgTmpImgName + ".jpeg";
+                fullpath = currentPath + "\\App_FOX_QR\\FoxQR\\" + cgTmpImgName + ".jpeg";
                 
                 // FileMode.Create overwrites an existing image with the same name; the data is PNG
                 // even though the extension is .jpeg.
