@@ -62,11 +62,10 @@ namespace QRFoxPro
                 objQR.ImageFormat = System.Drawing.Imaging.ImageFormat.Png;
 
                 string currentPath = Directory.GetCurrentDirectory();
-                        string fullpath = string.Empty;
                         // The path depends on the process working directory, not the executable
                         // location; the App_FOX_QR\FoxQR folder must already exist there or the
                         // write throws.
-                        fullpath = currentPath + "\\App_FOX_QR\\FoxQR\\" + cgTmpImgName + ".jpeg";
+                        string fullpath = currentPath + "\\App_FOX_QR\\FoxQR\\" + cgTmpImgName + ".jpeg";
                 objQR.drawBarcode(fullpath);
                         
              
@@ -112,8 +111,7 @@ namespace QRFoxPro
                 GraphicsRenderer renderer = new GraphicsRenderer(new FixedModuleSize(blockSize, QuietZoneModules.Two), Brushes.Black, Brushes.White);
 
                 string currentPath = Directory.GetCurrentDirectory();
-                string fullpath = string.Empty;
-                fullpath = currentPath + "\\App_FOX_QR\\FoxQR\\" + cgTmpImgName + ".jpeg";
+                string fullpath = currentPath + "\\App_FOX_QR\\FoxQR\\" + cgTmpImgName + ".jpeg";
                 
                 // FileMode.Create overwrites an existing image with the same name; the data is PNG
                 // even though the extension is .jpeg.
