@@ -4,10 +4,10 @@ using QRFoxPro;
 
 class Program
 {
-    static void Main(string[] a)
+    static void Main(string[] args)
     {
         GenerarQR qr = new GenerarQR();
-        if (a[0] == "1") qr.generarQR_1(a[1], a[2], a[3], a[4], a[5], a[6], a[7], a[8], a[9]);
-        else if (a[0] == "2") qr.generarQR_2(a[1], a[2], a[3], a[4], a[5], a[6], a[7], a[8], a[9]);
+        if (args[0] == "1") qr.generarQR_1(args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9]);
+        else if (args[0] == "2") qr.generarQR_2(args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9]);
     }
 }
